@@ -1,4 +1,5 @@
 using System;
+using System.Buffers.Binary;
 using System.IO;
 using WpfHexaEditor;
 using WpfHexaEditor.Core.Checksum;
@@ -34,6 +35,49 @@ namespace WpfHexaEditor.Tests
 		public static void Put32(byte[] data, long position, uint value)
 		{
 			BitConverter.GetBytes(value).CopyTo(data, position);
+		}
+
+		public static uint Crc16(byte[] data, uint crc, params (long start, long end)[] blocks)
+		{
+			foreach (var (start, end) in blocks)
+			{
+				for (long index = start; index < end; index++)
+				{
+					crc ^= data[index];
+					for (int bit = 0; bit < 8; bit++)
+					{
+						crc = (crc & 1) != 0 ? crc >> 1 ^ 0xA001 : crc >> 1;
+					}
+				}
+			}
+			return crc;
+		}
+
+		public static uint Crc32(byte[] data, uint crc, params (long start, long end)[] blocks)
+		{
+			foreach (var (start, end) in blocks)
+			{
+				for (long index = start; index < end; index++)
+				{
+					crc ^= (uint)data[index] << 24;
+					for (int bit = 0; bit < 8; bit++)
+					{
+						crc = (crc & 0x80000000) != 0 ? crc << 1 ^ 0x04C11DB7 : crc << 1;
+					}
+				}
+			}
+			return crc;
+		}
+
+		// The table of the CRC-32 above, one entry a byte value, high byte first: 00 00 00 00 04 C1 1D B7 ...
+		public static byte[] Crc32Table()
+		{
+			byte[] table = new byte[1024];
+			for (int value = 0; value < 256; value++)
+			{
+				BinaryPrimitives.WriteUInt32BigEndian(table.AsSpan(4 * value), Crc32(new[] { (byte)value }, 0, (0, 1)));
+			}
+			return table;
 		}
 
 		public static uint ByteSum(byte[] data, long start, long end)

@@ -1108,7 +1108,7 @@ namespace WpfHexaEditor.Core.Checksum
 
 			bool read_block_addresses = (ecu == ecu_type_1.CGE_NoFlash) || (ecu == ecu_type_1.BiFeul) || (ecu == ecu_type_1.CBR) ||
 				(ecu == ecu_type_1.CIM) || (ecu == ecu_type_1.Petrol) || (ecu == ecu_type_1.Ssat_Biful) ||
-				(ecu == ecu_type_1.CGE_Flash) || (ecu == ecu_type_1.CCX48_NoFlash) || (ecu == ecu_type_1.CIX48);
+				(ecu == ecu_type_1.CGE_Flash) || (ecu == ecu_type_1.CCX48_NoFlash) || (ecu == ecu_type_1.CIX48) || (ecu == ecu_type_1.Ssat_Bosch);
 
 			if (read_block_addresses)
 			{
@@ -3158,8 +3158,8 @@ namespace WpfHexaEditor.Core.Checksum
 			tmp_array[1] = (byte)(cs >> 0x8);
 			tmp_array[0] = (byte)cs;
 
-			data[cs_addr] = tmp_array[0];
-			data[cs_addr + 1] = tmp_array[1];
+			this._editor._provider.FillWithByte(cs_addr, 1, tmp_array[0]);
+			this._editor._provider.FillWithByte(cs_addr + 1, 1, tmp_array[1]);
 
 			return true;
 		}
