@@ -3,6 +3,7 @@ using System.Buffers.Binary;
 using System.IO;
 using WpfHexaEditor;
 using WpfHexaEditor.Core.Checksum;
+using Xunit;
 
 namespace WpfHexaEditor.Tests
 {
@@ -53,6 +54,19 @@ namespace WpfHexaEditor.Tests
 			return crc;
 		}
 
+		public static uint Crc32Reflected(byte[] data, uint crc, long start, long end)
+		{
+			for (long index = start; index < end; index++)
+			{
+				crc ^= data[index];
+				for (int bit = 0; bit < 8; bit++)
+				{
+					crc = (crc & 1) != 0 ? crc >> 1 ^ 0xEDB88320 : crc >> 1;
+				}
+			}
+			return crc;
+		}
+
 		public static uint Crc32(byte[] data, uint crc, params (long start, long end)[] blocks)
 		{
 			foreach (var (start, end) in blocks)
@@ -78,6 +92,23 @@ namespace WpfHexaEditor.Tests
 				BinaryPrimitives.WriteUInt32BigEndian(table.AsSpan(4 * value), Crc32(new[] { (byte)value }, 0, (0, 1)));
 			}
 			return table;
+		}
+
+		public static uint WordSum(byte[] data, long start, long end)
+		{
+			uint sum = 0;
+			for (long index = start; index < end; index += 2)
+			{
+				sum += Get16(data, index);
+			}
+			return sum;
+		}
+
+		// A Bosch table entry's checksum: the sum low byte first, then its complement.
+		public static void AssertSum(uint sum, byte[] output, long position)
+		{
+			Assert.Equal(sum, Get32(output, position));
+			Assert.Equal(~sum, Get32(output, position + 4));
 		}
 
 		public static uint ByteSum(byte[] data, long start, long end)
