@@ -58,8 +58,8 @@ namespace WpfHexaEditor.Tests
 		{
 			byte[] dump = Random(262144);
 			Crc32Table().CopyTo(dump, 0x30000);
-			BinaryPrimitives.WriteUInt32BigEndian(dump.AsSpan(131852), 0x80038000);
-			BinaryPrimitives.WriteUInt32BigEndian(dump.AsSpan(131856), 0x80038FFF);
+			BinaryPrimitives.WriteUInt32BigEndian(dump.AsSpan(131852), 0xFF038000);
+			BinaryPrimitives.WriteUInt32BigEndian(dump.AsSpan(131856), 0xFF038FFF);
 			var (cks, editor) = Open(dump);
 
 			cks.save(cksMethodes.ecu_type_1.EasyU);

@@ -35,7 +35,7 @@ namespace WpfHexaEditor.Tests
 		// Job 10: SSAT maps addresses under and over 0x880000, Ssat_NoFlash masks them to 20 bits less 0x72000.
 		[Theory]
 		[InlineData(cksMethodes.ecu_type_1.SSAT, 0x17EE0, 0x80000u, 0x880000u)]
-		[InlineData(cksMethodes.ecu_type_1.Ssat_NoFlash, 0x5EE0, 0x872000u, 0x872000u)]
+		[InlineData(cksMethodes.ecu_type_1.Ssat_NoFlash, 0x5EE0, 0xF72000u, 0xF72000u)]
 		public void Header_gets_the_crc_of_its_mapped_blocks(cksMethodes.ecu_type_1 ecu, uint header, uint first_base, uint second_base)
 		{
 			byte[] dump = Random(131072);
@@ -104,6 +104,8 @@ namespace WpfHexaEditor.Tests
 			Array.Clear(dump, 0x70000, 100);
 			dump[0x7000A] = 0x52;
 			dump[0x7000B] = 0x45;
+			dump[0x7000D] = 0x12;
+			dump[0x7000E] = 0x34;
 			Put32(dump, 0x77FE0, 0x60000);
 			Put32(dump, 0x77FE4, 0x60FFF);
 			Put32(dump, 0xF7F4, 0x1000);
@@ -117,7 +119,7 @@ namespace WpfHexaEditor.Tests
 			byte[] output = editor.GetAllBytes(true);
 			if (ecu == cksMethodes.DTC_ECU_NAME1.DTC_ECU_NAME_EMS3134_L90_AUTO)
 			{
-				Assert.Equal(Crc16(dump, Get16(dump, 0x7000D), (0x60000, 0x61000)), Get16(output, 0x77FDC));
+				Assert.Equal(Crc16(dump, 0x3412, (0x60000, 0x61000)), Get16(output, 0x77FDC));
 			}
 			else
 			{
