@@ -14,8 +14,7 @@ namespace WpfHexaEditor.Tests
 		{
 			byte[] dump = Random(1048576);
 			Array.Clear(dump, 719838, 768);
-			Put32(dump, 719838, 0x1000);
-			Put32(dump, 719842, 0x1FFF);
+			PutRange(dump, 719838, 0x1000, 0x1FFF);
 			var (cks, editor) = Open(dump);
 
 			Assert.True(cks.save(cksMethodes.ecu_type_1.Bosch749));
@@ -30,10 +29,8 @@ namespace WpfHexaEditor.Tests
 		{
 			byte[] dump = Random(1048576);
 			Array.Clear(dump, 719838, 768);
-			Put32(dump, 719838, 0x30000);
-			Put32(dump, 719842, 0x30FFF);
-			Put32(dump, 719854, 719000 + 65536);
-			Put32(dump, 719858, 720999 + 65536);
+			PutRange(dump, 719838, 0x30000, 0x30FFF);
+			PutRange(dump, 719854, 719000 + 65536, 720999 + 65536);
 			var (cks, editor) = Open(dump);
 
 			Assert.True(cks.save(cksMethodes.ecu_type_1.Bosch749));
@@ -58,10 +55,8 @@ namespace WpfHexaEditor.Tests
 		{
 			byte[] dump = Random(786432);
 			Array.Clear(dump, 785620, 752);
-			Put32(dump, 785620, 0x1000);
-			Put32(dump, 785624, 0x1FFF);
-			Put32(dump, 785636, 0x40000);
-			Put32(dump, 785640, 0x40FFF);
+			PutRange(dump, 785620, 0x1000, 0x1FFF);
+			PutRange(dump, 785636, 0x40000, 0x40FFF);
 			PutCrcTable(dump, new byte[] { 0x96, 0x52, 0x55, 0x23, 0x80, 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00, 0xFF });
 			var (cks, editor) = Open(dump);
 
@@ -81,8 +76,7 @@ namespace WpfHexaEditor.Tests
 		{
 			byte[] dump = Random(131072);
 			Array.Clear(dump, 98304, 528);
-			Put32(dump, 98336, 0x802000);
-			Put32(dump, 98340, 0x802FFF);
+			PutRange(dump, 98336, 0x802000, 0x802FFF);
 			PutCrcTable(dump, new byte[] { 0x00, 0x00, 0x0A, 0x00, 0x01, 0x00, 0xFA, 0x00, 0x01, 0x00, 0x88, 0x13, 0x00, 0x00, 0x0A, 0x00 });
 			var (cks, editor) = Open(dump);
 
@@ -107,16 +101,13 @@ namespace WpfHexaEditor.Tests
 			byte[] dump = Random(262144);
 			for (int entry = 0; entry < 6; entry++)
 			{
-				Put32(dump, 131584 + 16 * entry, (uint)(0x2000 + 0x200 * entry));
-				Put32(dump, 131588 + 16 * entry, (uint)(0x20FF + 0x200 * entry));
+				PutRange(dump, 131584 + 16 * entry, (uint)(0x2000 + 0x200 * entry), (uint)(0x20FF + 0x200 * entry));
 			}
 			for (int entry = 1; entry < 17; entry++)
 			{
-				Put32(dump, 132096 + 16 * entry, (uint)(0x80008000 + 0x200 * entry));
-				Put32(dump, 132100 + 16 * entry, (uint)(0x800080FF + 0x200 * entry));
+				PutRange(dump, 132096 + 16 * entry, (uint)(0x80008000 + 0x200 * entry), (uint)(0x800080FF + 0x200 * entry));
 			}
-			Put32(dump, 132096, 0x80000034);
-			Put32(dump, 132100, 0x16F);
+			PutRange(dump, 132096, 0x80000034, 0x16F);
 			var (cks, editor) = Open(dump);
 
 			cks.save(cksMethodes.ecu_type_1.Bosch_ME17_9_71);
@@ -139,11 +130,9 @@ namespace WpfHexaEditor.Tests
 		{
 			byte[] dump = Random(131072);
 			Array.Clear(dump, 0x10000, 768);
-			Put32(dump, 0x10004, 0x3FFF);
-			Put32(dump, 0x10010, 0x4000);
-			Put32(dump, 0x10014, 0x7FFF);
-			Put32(dump, 0x10020, 0x18000);
-			Put32(dump, 0x10024, 0x1BFFF);
+			PutRange(dump, 0x10000, 0, 0x3FFF);
+			PutRange(dump, 0x10010, 0x4000, 0x7FFF);
+			PutRange(dump, 0x10020, 0x18000, 0x1BFFF);
 			var (cks, editor) = Open(dump);
 
 			cks.boshME7_checksum();
@@ -160,9 +149,8 @@ namespace WpfHexaEditor.Tests
 		{
 			byte[] dump = Random(131072);
 			Array.Clear(dump, 0x10000, 768);
-			Put32(dump, 0x10004, 0x3FFF);
-			Put32(dump, 0x10020, 0x801000);
-			Put32(dump, 0x10024, 0x801FFF);
+			PutRange(dump, 0x10000, 0, 0x3FFF);
+			PutRange(dump, 0x10020, 0x801000, 0x801FFF);
 			var (cks, editor) = Open(dump);
 
 			cks.boshME7_9_7_noFlash();
@@ -200,9 +188,8 @@ namespace WpfHexaEditor.Tests
 			dump[686080] = 1;
 			dump[720893] = 136;
 			Array.Clear(dump, table, 768);
-			Put32(dump, table + 4, 0x3FFF);
-			Put32(dump, table + 16 * entry, 0x18000);
-			Put32(dump, table + 16 * entry + 4, 0x1BFFF);
+			PutRange(dump, table, 0, 0x3FFF);
+			PutRange(dump, table + 16 * entry, 0x18000, 0x1BFFF);
 			var (cks, editor) = Open(dump);
 
 			Assert.True(cks.DC_BOSCH_ME7_M7_8_Checksum(ecu));

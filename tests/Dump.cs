@@ -1,7 +1,6 @@
 using System;
 using System.Buffers.Binary;
 using System.IO;
-using WpfHexaEditor;
 using WpfHexaEditor.Core.Checksum;
 using Xunit;
 
@@ -33,9 +32,11 @@ namespace WpfHexaEditor.Tests
 			return Get16(data, position) | Get16(data, position + 2) << 16;
 		}
 
-		public static void Put32(byte[] data, long position, uint value)
+		// A table entry's start and end, low byte first.
+		public static void PutRange(byte[] data, long position, uint start, uint end)
 		{
-			BitConverter.GetBytes(value).CopyTo(data, position);
+			BitConverter.GetBytes(start).CopyTo(data, position);
+			BitConverter.GetBytes(end).CopyTo(data, position + 4);
 		}
 
 		public static uint Crc16(byte[] data, uint crc, params (long start, long end)[] blocks)

@@ -22,8 +22,7 @@ namespace WpfHexaEditor.Tests
 			{
 				int start = table + 64 + 256 * block;
 				blocks[block] = (start, start + 200);
-				Put32(dump, table + 4 + 8 * block, (uint)(start + shift));
-				Put32(dump, table + 8 + 8 * block, (uint)(start + 199 + shift));
+				PutRange(dump, table + 4 + 8 * block, (uint)(start + shift), (uint)(start + 199 + shift));
 			}
 			var (cks, editor) = Open(dump);
 
@@ -41,10 +40,8 @@ namespace WpfHexaEditor.Tests
 			byte[] dump = Random(131072);
 			dump[header + 2] = 2;
 			dump[header + 3] = 0;
-			Put32(dump, header + 4, first_base + header + 64);
-			Put32(dump, header + 8, first_base + header + 263);
-			Put32(dump, header + 12, second_base + header + 512);
-			Put32(dump, header + 16, second_base + header + 711);
+			PutRange(dump, header + 4, first_base + header + 64, first_base + header + 263);
+			PutRange(dump, header + 12, second_base + header + 512, second_base + header + 711);
 			var (cks, editor) = Open(dump);
 
 			cks.save(ecu);
@@ -58,10 +55,8 @@ namespace WpfHexaEditor.Tests
 		public void Sim2k_241_writes_the_crc_of_the_listed_blocks()
 		{
 			byte[] dump = Random(131072);
-			Put32(dump, 0x10008, 0x1000);
-			Put32(dump, 0x1000C, 0x10FF);
-			Put32(dump, 0x10010, 0x3000);
-			Put32(dump, 0x10014, 0x30FF);
+			PutRange(dump, 0x10008, 0x1000, 0x10FF);
+			PutRange(dump, 0x10010, 0x3000, 0x30FF);
 			var (cks, editor) = Open(dump);
 
 			cks.DC_SIM2k_241_checksum(0x10000, 2, editor);
@@ -106,10 +101,8 @@ namespace WpfHexaEditor.Tests
 			dump[0x7000B] = 0x45;
 			dump[0x7000D] = 0x12;
 			dump[0x7000E] = 0x34;
-			Put32(dump, 0x77FE0, 0x60000);
-			Put32(dump, 0x77FE4, 0x60FFF);
-			Put32(dump, 0xF7F4, 0x1000);
-			Put32(dump, 0xF7F8, 0x1FFF);
+			PutRange(dump, 0x77FE0, 0x60000, 0x60FFF);
+			PutRange(dump, 0xF7F4, 0x1000, 0x1FFF);
 			dump[0x805A] = (byte)(marked ? 52 : 0);
 			dump[0x805B] = (byte)(marked ? 51 : 0);
 			var (cks, editor) = Open(dump);
