@@ -158,7 +158,7 @@ namespace WpfHexaEditor.Tests
 			AssertSum(2 * WordSum(dump, 0x1000, 0x2000), editor.GetAllBytes(true), 0x10028);
 		}
 
-		// Job 13: bytes 1048552-1048559 as the code writes them; 1048556 stays.
+		// Job 13: the sum and its complement at 1048552, low byte first.
 		[Fact]
 		public void Me7_9_7_flash_writes_the_dword_sum_at_the_end()
 		{
@@ -172,9 +172,7 @@ namespace WpfHexaEditor.Tests
 
 			cks.ME7_9_7_flash_checksum();
 
-			byte low = (byte)sum;
-			byte[] expected = { (byte)~low, low, low, low, dump[1048556], (byte)~(sum >> 8), (byte)~(sum >> 16), (byte)~(sum >> 24) };
-			Assert.Equal(expected, editor.GetAllBytes(true)[1048552..1048560]);
+			AssertSum(sum, editor.GetAllBytes(true), 1048552);
 		}
 
 		// Job 14: the table at 686080, else at 684282; MVM types shift entries from the third on, the others from the fifth.

@@ -50,7 +50,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(crc, Get16(editor.GetAllBytes(true), header));
 		}
 
-		// Job 17: the low byte of the CRC stands in all four bytes at the address, as the code writes it.
+		// Job 17: the CRC at the address, low byte first.
 		[Fact]
 		public void Sim2k_241_writes_the_crc_of_the_listed_blocks()
 		{
@@ -61,8 +61,7 @@ namespace WpfHexaEditor.Tests
 
 			cks.DC_SIM2k_241_checksum(0x10000, 2, editor);
 
-			byte low_byte = (byte)Crc32(dump, 0, (0x1000, 0x1100), (0x3000, 0x3100));
-			Assert.Equal(new[] { low_byte, low_byte, low_byte, low_byte }, editor.GetAllBytes(true)[0x10000..0x10004]);
+			Assert.Equal(Crc32(dump, 0, (0x1000, 0x1100), (0x3000, 0x3100)), Get32(editor.GetAllBytes(true), 0x10000));
 		}
 
 		// Job 18: the table is found in the dump; two blocks from 0xFFFFFFFF at 524548, one from 0 at 262596.

@@ -2184,7 +2184,10 @@ namespace WpfHexaEditor.Core.Checksum
 
 			if (BitConverter.IsLittleEndian)
 			{
-				_editor._provider.FillWithByte(checksum_Address, 4, (byte)crc);
+				for (int index = 0; index < 4; index++)
+				{
+					_editor._provider.FillWithByte(checksum_Address + index, 1, BitConverter.GetBytes(crc)[index]);
+				}
 			}
 		}
 
@@ -2202,11 +2205,14 @@ namespace WpfHexaEditor.Core.Checksum
 			}
 
 			sum += 91989;
-			this._editor._provider.FillWithByte(1048552, 4, (byte)sum);
+			this._editor._provider.FillWithByte(1048552, 1, (byte)sum);
+			this._editor._provider.FillWithByte(1048553, 1, (byte)(sum >> 8));
+			this._editor._provider.FillWithByte(1048554, 1, (byte)(sum >> 16));
+			this._editor._provider.FillWithByte(1048555, 1, (byte)(sum >> 24));
 
 			complement = (sum % 256) ^ 255;
 			value = sum / 256;
-			this._editor._provider.FillWithByte(1048552, 1, (byte)complement);
+			this._editor._provider.FillWithByte(1048556, 1, (byte)complement);
 
 			complement = (value % 256) ^ 255;
 			value /= 256;
