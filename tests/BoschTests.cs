@@ -49,7 +49,7 @@ namespace WpfHexaEditor.Tests
 			Crc32Table().CopyTo(dump, 32784);
 		}
 
-		// Job 5: an address of 131072 or more is the offset + 65536.
+		// Job 5: an address of 131072 or more is the offset + 65536, in the second pass over blocks over the table too.
 		[Fact]
 		public void Bosch745_sums_its_table_then_writes_the_crc_of_the_last_area()
 		{
@@ -57,6 +57,7 @@ namespace WpfHexaEditor.Tests
 			Array.Clear(dump, 785620, 752);
 			PutRange(dump, 785620, 0x1000, 0x1FFF);
 			PutRange(dump, 785636, 0x40000, 0x40FFF);
+			PutRange(dump, 785652, 785000 + 65536, 785999 + 65536);
 			PutCrcTable(dump, new byte[] { 0x96, 0x52, 0x55, 0x23, 0x80, 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00, 0xFF });
 			var (cks, editor) = Open(dump);
 
@@ -65,6 +66,9 @@ namespace WpfHexaEditor.Tests
 			byte[] output = editor.GetAllBytes(true);
 			AssertSum(WordSum(dump, 0x1000, 0x2000), output, 785628);
 			AssertSum(WordSum(dump, 0x30000, 0x31000), output, 785644);
+			byte[] without_own_sum = (byte[])output.Clone();
+			Array.Clear(without_own_sum, 785660, 8);
+			AssertSum(WordSum(without_own_sum, 785000, 786000) + 0x1FFFE, output, 785660);
 			Assert.Equal(~Crc32(output, 0xFFFFFFFF, (655360, 786388)), BinaryPrimitives.ReadUInt32BigEndian(output.AsSpan(786388)));
 		}
 

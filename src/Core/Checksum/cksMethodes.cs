@@ -1343,8 +1343,8 @@ namespace WpfHexaEditor.Core.Checksum
 
 				if (block_start >= 131072)
 				{
-					block_start -= 131072;
-					block_end -= 131072;
+					block_start -= 65536;
+					block_end -= 65536;
 				}
 
 				cs_index = index + 8;
