@@ -114,7 +114,7 @@ namespace WpfHexaEditor.Tests
 			PutRange(dump, 132096, 0x80000034, 0x16F);
 			var (cks, editor) = Open(dump);
 
-			cks.save(cksMethodes.ecu_type_1.Bosch_ME17_9_71);
+			Assert.True(cks.save(cksMethodes.ecu_type_1.Bosch_ME17_9_71));
 
 			byte[] output = editor.GetAllBytes(true);
 			for (int entry = 0; entry < 6; entry++)

@@ -1290,7 +1290,7 @@ namespace WpfHexaEditor.Core.Checksum
 			}
 			if (ecu == ecu_type_1.Bosch_ME17_9_71)
 			{
-				cs_correct_me17();
+				result = cs_correct_me17();
 			}
 			if (ecu == ecu_type_1.Sagem_)
 			{
