@@ -95,16 +95,18 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(new[] { (byte)(even_sum + (odd_sum >> 8)), (byte)odd_sum }, editor.GetAllBytes(true)[770054..770056]);
 		}
 
-		// Job 20: the negated 16-bit sum of the words of both ranges.
-		[Fact]
-		public void Delphi_mt38_writes_the_negated_word_sum()
+		// Job 20: the negated 16-bit sum of the words of both ranges, written in the gap between them.
+		[Theory]
+		[InlineData("MT38", 131104)]
+		[InlineData("MT80", 131150)]
+		public void Delphi_mt_writes_the_negated_word_sum(string ecu, int cs_address)
 		{
 			byte[] dump = Random(262144);
 			var (cks, editor) = Open(dump);
 
-			cks.DC_Delphi_MT38_checksum(editor);
+			typeof(cksMethodes).GetMethod($"DC_Delphi_{ecu}_checksum").Invoke(cks, new object[] { editor });
 
-			Assert.Equal((0 - WordSum(dump, 131072, 131104) - WordSum(dump, 131106, 262138)) & 0xFFFF, Get16(editor.GetAllBytes(true), 131104));
+			Assert.Equal((0 - WordSum(dump, 131072, cs_address) - WordSum(dump, cs_address + 2, 262138)) & 0xFFFF, Get16(editor.GetAllBytes(true), cs_address));
 		}
 	}
 }

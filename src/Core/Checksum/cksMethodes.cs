@@ -2364,7 +2364,7 @@ namespace WpfHexaEditor.Core.Checksum
 
 		public void DC_Delphi_MT80_checksum(HexEditor _editor)
 		{
-			DC_Delphi_MT_checksum(_editor, 131150, 131152, 262138, 131112);
+			DC_Delphi_MT_checksum(_editor, 131150, 131152, 262138, 131150);
 		}
 
 		public void DC_Delphi_MT86_checksum(HexEditor _editor)
