@@ -260,5 +260,18 @@ namespace WpfHexaEditor.Tests
 
 			Assert.Equal(flags, editor.GetAllBytes(true)[131995..132000]);
 		}
+
+		// Job 21: a table without the DTC template is left as it is.
+		[Fact]
+		public void Dtc_off_me17971_writes_nothing_without_the_dtc_template()
+		{
+			byte[] dump = Random(262144);
+			new byte[] { 0x41, 0x06, 0x06, 0x06, 0x00, 0x03, 0x71, 0x01, 0x23, 0x16, 0x64, 0x00 }.CopyTo(dump, 131200);
+			var (cks, editor) = Open(dump);
+
+			Assert.False(cks.DTC_Off_Me17971(cksMethodes.DTC_ECU_NAME1.DTC_ECU_NAME_ME17971_206, 0x0171u, 1, editor));
+
+			Assert.Equal(dump, editor.GetAllBytes(true));
+		}
 	}
 }

@@ -2537,7 +2537,7 @@ namespace WpfHexaEditor.Core.Checksum
 				}
 			}
 
-			for (int index = 0; index < half_length; index++)
+			for (int index = 0; found && index < half_length; index++)
 			{
 				_editor._provider.FillWithByte(position - half_length + index, 1, dtc_flags[index]);
 			}
