@@ -87,8 +87,10 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(Crc32(dump, 0, (0x50000, 0x50100)), BinaryPrimitives.ReadUInt32BigEndian(output.AsSpan(262596)));
 		}
 
-		// Job 22: EMS3134_L90_AUTO is seeded by the version after "RE", EMS3132_L90 by 0x3434 where 0x805A holds "43", else 0x3334.
+		// Job 22: EMS3134_L90_AUTO is seeded by the version after "RE" (marked), else by 0 though 0x70063 holds 'R';
+		// EMS3132_L90 by 0x3434 where 0x805A holds "43" (marked), else 0x3334.
 		[Theory]
+		[InlineData(cksMethodes.DTC_ECU_NAME1.DTC_ECU_NAME_EMS3134_L90_AUTO, true)]
 		[InlineData(cksMethodes.DTC_ECU_NAME1.DTC_ECU_NAME_EMS3134_L90_AUTO, false)]
 		[InlineData(cksMethodes.DTC_ECU_NAME1.DTC_ECU_NAME_EMS3132_L90, false)]
 		[InlineData(cksMethodes.DTC_ECU_NAME1.DTC_ECU_NAME_EMS3132_L90, true)]
@@ -96,10 +98,17 @@ namespace WpfHexaEditor.Tests
 		{
 			byte[] dump = Random(524288);
 			Array.Clear(dump, 0x70000, 100);
-			dump[0x7000A] = 0x52;
-			dump[0x7000B] = 0x45;
-			dump[0x7000D] = 0x12;
-			dump[0x7000E] = 0x34;
+			if (marked)
+			{
+				dump[0x7000A] = 0x52;
+				dump[0x7000B] = 0x45;
+				dump[0x7000D] = 0x12;
+				dump[0x7000E] = 0x34;
+			}
+			else
+			{
+				dump[0x70063] = 0x52;
+			}
 			PutRange(dump, 0x77FE0, 0x60000, 0x60FFF);
 			PutRange(dump, 0xF7F4, 0x1000, 0x1FFF);
 			dump[0x805A] = (byte)(marked ? 52 : 0);
@@ -111,7 +120,7 @@ namespace WpfHexaEditor.Tests
 			byte[] output = editor.GetAllBytes(true);
 			if (ecu == cksMethodes.DTC_ECU_NAME1.DTC_ECU_NAME_EMS3134_L90_AUTO)
 			{
-				Assert.Equal(Crc16(dump, 0x3412, (0x60000, 0x61000)), Get16(output, 0x77FDC));
+				Assert.Equal(Crc16(dump, marked ? 0x3412u : 0, (0x60000, 0x61000)), Get16(output, 0x77FDC));
 			}
 			else
 			{

@@ -3068,7 +3068,7 @@ namespace WpfHexaEditor.Core.Checksum
 					tmp_array2[index1 - 0x070000] = data.ElementAtOrDefault(index1);
 				}
 
-				for (int index1 = 0; index1 < 0x064; index1++)
+				for (int index1 = 0; index1 < 0x064 - 4; index1++)
 				{
 					if ((tmp_array2[index1] == 0x52) && (tmp_array2[index1 + 1] == 0x45))
 					{
