@@ -37,9 +37,7 @@ namespace WpfHexaEditor.Tests
 
 			byte[] output = editor.GetAllBytes(true);
 			AssertSum(WordSum(dump, 0x20000, 0x21000), output, 719846);
-			byte[] without_own_sum = (byte[])output.Clone();
-			Array.Clear(without_own_sum, 719862, 8);
-			AssertSum(WordSum(without_own_sum, 719000, 721000) + 0x1FFFE, output, 719862);
+			AssertSumOverTable(output, 719000, 721000, 719862);
 		}
 
 		// The marker and, after it, the CRC table that SEND2MIC_B745 searches from 32768.
@@ -66,9 +64,7 @@ namespace WpfHexaEditor.Tests
 			byte[] output = editor.GetAllBytes(true);
 			AssertSum(WordSum(dump, 0x1000, 0x2000), output, 785628);
 			AssertSum(WordSum(dump, 0x30000, 0x31000), output, 785644);
-			byte[] without_own_sum = (byte[])output.Clone();
-			Array.Clear(without_own_sum, 785660, 8);
-			AssertSum(WordSum(without_own_sum, 785000, 786000) + 0x1FFFE, output, 785660);
+			AssertSumOverTable(output, 785000, 786000, 785660);
 			Assert.Equal(~Crc32(output, 0xFFFFFFFF, (655360, 786388)), BinaryPrimitives.ReadUInt32BigEndian(output.AsSpan(786388)));
 		}
 
@@ -245,14 +241,21 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(~Crc32Reflected(dump, 0xFADECAFE, 262144, 1048316) ^ 683905444u, Get32(output, 1048316));
 		}
 
+		// A dump with the ME17.9.71 DTC table (start template, DTCs 0x0300 and 0x0171, stop template) at 131200.
+		private static byte[] DtcTableDump()
+		{
+			byte[] dump = Random(262144);
+			new byte[] { 0x41, 0x06, 0x06, 0x06, 0x00, 0x03, 0x71, 0x01, 0x23, 0x16, 0x64, 0x00 }.CopyTo(dump, 131200);
+			return dump;
+		}
+
 		// Job 21: the flag byte of a DTC in the table is cleared; one not in it clears nothing.
 		[Theory]
 		[InlineData(0x0171u, true, new byte[] { 1, 1, 1, 0, 1 })]
 		[InlineData(0x0172u, false, new byte[] { 1, 1, 1, 1, 1 })]
 		public void Dtc_off_me17971_clears_the_flag_of_the_dtc(uint dtc, bool detected, byte[] flags)
 		{
-			byte[] dump = Random(262144);
-			new byte[] { 0x41, 0x06, 0x06, 0x06, 0x00, 0x03, 0x71, 0x01, 0x23, 0x16, 0x64, 0x00 }.CopyTo(dump, 131200);
+			byte[] dump = DtcTableDump();
 			new byte[] { 1, 1, 1, 1, 1, 0x0F, 0x00, 0xFF, 0xFF }.CopyTo(dump, 131995);
 			var (cks, editor) = Open(dump);
 
@@ -265,8 +268,7 @@ namespace WpfHexaEditor.Tests
 		[Fact]
 		public void Dtc_off_me17971_writes_nothing_without_the_dtc_template()
 		{
-			byte[] dump = Random(262144);
-			new byte[] { 0x41, 0x06, 0x06, 0x06, 0x00, 0x03, 0x71, 0x01, 0x23, 0x16, 0x64, 0x00 }.CopyTo(dump, 131200);
+			byte[] dump = DtcTableDump();
 			var (cks, editor) = Open(dump);
 
 			Assert.False(cks.DTC_Off_Me17971(cksMethodes.DTC_ECU_NAME1.DTC_ECU_NAME_ME17971_206, 0x0171u, 1, editor));

@@ -112,6 +112,15 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(~sum, Get32(output, position + 4));
 		}
 
+		// The checksum of a block over the table, summed once the table holds its own checksum,
+		// whose words with their complements add 0x1FFFE.
+		public static void AssertSumOverTable(byte[] output, long start, long end, int position)
+		{
+			byte[] without_own_sum = (byte[])output.Clone();
+			Array.Clear(without_own_sum, position, 8);
+			AssertSum(WordSum(without_own_sum, start, end) + 0x1FFFE, output, position);
+		}
+
 		public static uint ByteSum(byte[] data, long start, long end)
 		{
 			uint sum = 0;
