@@ -8,7 +8,6 @@ namespace WpfHexaEditor.Tests
 {
 	public class BoschTests
 	{
-		// Job 4.
 		[Fact]
 		public void Bosch749_table_gets_the_word_sums_of_its_blocks()
 		{
@@ -22,7 +21,7 @@ namespace WpfHexaEditor.Tests
 			AssertSum(WordSum(dump, 0x1000, 0x2000), editor.GetAllBytes(true), 719846);
 		}
 
-		// Job 4's rules: an address of 98304 or more is the offset + 65536; a block over the table is summed
+		// An address of 98304 or more is the offset + 65536; a block over the table is summed
 		// again once the table holds its checksums, its own among them (whose words with their complements add 0x1FFFE).
 		[Fact]
 		public void Bosch749_maps_high_addresses_and_sums_blocks_over_the_table_again()
@@ -47,7 +46,7 @@ namespace WpfHexaEditor.Tests
 			Crc32Table().CopyTo(dump, 32784);
 		}
 
-		// Job 5: an address of 131072 or more is the offset + 65536, in the second pass over blocks over the table too.
+		// An address of 131072 or more is the offset + 65536, in the second pass over blocks over the table too.
 		[Fact]
 		public void Bosch745_sums_its_table_then_writes_the_crc_of_the_last_area()
 		{
@@ -68,7 +67,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(~Crc32(output, 0xFFFFFFFF, (655360, 786388)), BinaryPrimitives.ReadUInt32BigEndian(output.AsSpan(786388)));
 		}
 
-		// Job 6: me744 sums its table (20-bit addresses) before the CRC; m744 writes the CRC only.
+		// me744 sums its table (20-bit addresses) before the CRC; m744 writes the CRC only.
 		[Theory]
 		[InlineData(cksMethodes.ecu_type_1.Bosch_me744)]
 		[InlineData(cksMethodes.ecu_type_1.Bosch_m744)]
@@ -94,7 +93,7 @@ namespace WpfHexaEditor.Tests
 			}
 		}
 
-		// Job 7: 6 entries at 131584 (24-bit), then the 17 of the table that starts 34 00 00 80 6F.
+		// 6 entries at 131584 (24-bit), then the 17 of the table that starts 34 00 00 80 6F.
 		[Fact]
 		public void Me17_9_71_sums_both_tables()
 		{
@@ -124,7 +123,7 @@ namespace WpfHexaEditor.Tests
 			}
 		}
 
-		// Job 11: the first two entries as they stand, the others less 65536.
+		// The first two entries as they stand, the others less 65536.
 		[Fact]
 		public void Me7_finds_its_table_and_writes_the_word_sums()
 		{
@@ -143,7 +142,6 @@ namespace WpfHexaEditor.Tests
 			AssertSum(WordSum(dump, 0x8000, 0xC000), output, 0x10028);
 		}
 
-		// Job 12.
 		[Fact]
 		public void Me7_9_7_no_flash_writes_twice_the_word_sums_from_table_plus_32()
 		{
@@ -158,7 +156,7 @@ namespace WpfHexaEditor.Tests
 			AssertSum(2 * WordSum(dump, 0x1000, 0x2000), editor.GetAllBytes(true), 0x10028);
 		}
 
-		// Job 13: the sum and its complement at 1048552, low byte first.
+		// The sum and its complement at 1048552, low byte first.
 		[Fact]
 		public void Me7_9_7_flash_writes_the_dword_sum_at_the_end()
 		{
@@ -175,7 +173,7 @@ namespace WpfHexaEditor.Tests
 			AssertSum(sum, editor.GetAllBytes(true), 1048552);
 		}
 
-		// Job 14: the table at 686080, else at 684282; MVM types shift entries from the third on, the others from the fifth.
+		// The table at 686080, else at 684282; MVM types shift entries from the third on, the others from the fifth.
 		[Theory]
 		[InlineData(cksMethodes.ecu_type_1.me7, 686080, 4, true)]
 		[InlineData(cksMethodes.ecu_type_1.m7_8, 684282, 2, false)]
@@ -212,7 +210,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(dump, editor.GetAllBytes(true));
 		}
 
-		// Job 15: the CRC-32 of zlib, high byte first into cs from start.
+		// The CRC-32 of zlib, high byte first into cs from start.
 		[Theory]
 		[InlineData(1, 0, 32768)]
 		[InlineData(2, 32768, 786432)]
@@ -227,7 +225,6 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(~Crc32Reflected(dump, 0xFFFFFFFF, start, end), BinaryPrimitives.ReadUInt32BigEndian(((byte[])(object)cs).AsSpan(4)));
 		}
 
-		// Job 16.
 		[Fact]
 		public void Me17_china_writes_the_crc_of_both_areas()
 		{
@@ -249,7 +246,7 @@ namespace WpfHexaEditor.Tests
 			return dump;
 		}
 
-		// Job 21: the flag byte of a DTC in the table is cleared; one not in it clears nothing.
+		// The flag byte of a DTC in the table is cleared; one not in it clears nothing.
 		[Theory]
 		[InlineData(0x0171u, true, new byte[] { 1, 1, 1, 0, 1 })]
 		[InlineData(0x0172u, false, new byte[] { 1, 1, 1, 1, 1 })]
@@ -264,7 +261,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(flags, editor.GetAllBytes(true)[131995..132000]);
 		}
 
-		// Job 21: a table without the DTC template is left as it is.
+		// A table without the DTC template is left as it is.
 		[Fact]
 		public void Dtc_off_me17971_writes_nothing_without_the_dtc_template()
 		{

@@ -8,7 +8,6 @@ namespace WpfHexaEditor.Tests
 {
 	public class ChecksumTests
 	{
-		// Job 2.
 		[Fact]
 		public void Valeo_writes_the_byte_sums_of_both_areas()
 		{
@@ -22,7 +21,6 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal((ByteSum(dump, 8192, 16384) + ByteSum(dump, 65536, 458750)) & 0xFFFF, Get16(output, 458750));
 		}
 
-		// Job 3.
 		[Fact]
 		public void Sagem_writes_the_byte_sums_of_both_areas()
 		{
@@ -36,7 +34,6 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(ByteSum(dump, 65536, 261568) & 0xFFFF, Get16(output, 261568));
 		}
 
-		// Job 8.
 		[Fact]
 		public void Ezu_writes_its_fixed_bytes()
 		{
@@ -52,7 +49,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(new byte[4], output[262124..262128]);
 		}
 
-		// Job 9: the range at 131852 is masked to 24 bits.
+		// The range at 131852 is masked to 24 bits.
 		[Fact]
 		public void EasyU_writes_the_crc_of_its_range_with_the_table_it_finds()
 		{
@@ -67,7 +64,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(Crc32(dump, 0xFFFFFFFF, (0x38000, 0x39000)), BinaryPrimitives.ReadUInt32BigEndian(editor.GetAllBytes(true).AsSpan(131844)));
 		}
 
-		// Job 19: case 1 leaves out 770048-770055; the carries of the odd sum go into the even one.
+		// Case 1 leaves out 770048-770055; the carries of the odd sum go into the even one.
 		[Fact]
 		public void Delphi_mt22_writes_the_even_and_odd_byte_sums()
 		{
@@ -95,7 +92,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(new[] { (byte)(even_sum + (odd_sum >> 8)), (byte)odd_sum }, editor.GetAllBytes(true)[770054..770056]);
 		}
 
-		// Job 20: the negated 16-bit sum of the words of both ranges, written in the gap between them.
+		// The negated 16-bit sum of the words of both ranges, written in the gap between them.
 		[Theory]
 		[InlineData("MT38", 131104)]
 		[InlineData("MT80", 131150)]

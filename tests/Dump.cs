@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WpfHexaEditor.Tests
 {
-	// Builds dumps in code and computes the checksums that the jobs must write, each its own way.
+	// Builds dumps in code and computes the checksums that the routines must write, each its own way.
 	internal static class Dump
 	{
 		public static byte[] Random(int size)

@@ -8,7 +8,7 @@ namespace WpfHexaEditor.Tests
 {
 	public class SiemensTests
 	{
-		// Job 1: 24-bit block addresses (Ssat_Bosch, whose three blocks carry the CRC on), 16-bit ones over 393216 (CGE_NoFlash), ones shifted by 466944 (CCX48_NoFlash).
+		// 24-bit block addresses (Ssat_Bosch, whose three blocks carry the CRC on), 16-bit ones over 393216 (CGE_NoFlash), ones shifted by 466944 (CCX48_NoFlash).
 		[Theory]
 		[InlineData(cksMethodes.ecu_type_1.Ssat_Bosch, 98016, 0, 3)]
 		[InlineData(cksMethodes.ecu_type_1.CGE_NoFlash, 409312, -393216, 1)]
@@ -31,7 +31,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(Crc16(dump, Get16(dump, table + 76), blocks), Get16(editor.GetAllBytes(true), table));
 		}
 
-		// Job 10: SSAT maps addresses under and over 0x880000, Ssat_NoFlash masks them to 20 bits less 0x72000.
+		// SSAT maps addresses under and over 0x880000, Ssat_NoFlash masks them to 20 bits less 0x72000.
 		[Theory]
 		[InlineData(cksMethodes.ecu_type_1.SSAT, 0x17EE0, 0x80000u, 0x880000u)]
 		[InlineData(cksMethodes.ecu_type_1.Ssat_NoFlash, 0x5EE0, 0xF72000u, 0xF72000u)]
@@ -50,7 +50,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(crc, Get16(editor.GetAllBytes(true), header));
 		}
 
-		// Job 17: the CRC at the address, low byte first.
+		// The CRC at the address, low byte first.
 		[Fact]
 		public void Sim2k_241_writes_the_crc_of_the_listed_blocks()
 		{
@@ -64,7 +64,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(Crc32(dump, 0, (0x1000, 0x1100), (0x3000, 0x3100)), Get32(editor.GetAllBytes(true), 0x10000));
 		}
 
-		// Job 18: the table is found in the dump; two blocks from 0xFFFFFFFF at 524548, one from 0 at 262596.
+		// The table is found in the dump; two blocks from 0xFFFFFFFF at 524548, one from 0 at 262596.
 		[Fact]
 		public void Sim2k_341_writes_both_crcs_with_the_table_it_finds()
 		{
@@ -87,7 +87,7 @@ namespace WpfHexaEditor.Tests
 			Assert.Equal(Crc32(dump, 0, (0x50000, 0x50100)), BinaryPrimitives.ReadUInt32BigEndian(output.AsSpan(262596)));
 		}
 
-		// Job 22: EMS3134_L90_AUTO is seeded by the version after "RE" (marked), else by 0 though 0x70063 holds 'R';
+		// EMS3134_L90_AUTO is seeded by the version after "RE" (marked), else by 0 though 0x70063 holds 'R';
 		// EMS3132_L90 by 0x3434 where 0x805A holds "43" (marked), else 0x3334.
 		[Theory]
 		[InlineData(cksMethodes.DTC_ECU_NAME1.DTC_ECU_NAME_EMS3134_L90_AUTO, true)]
