@@ -1575,7 +1575,7 @@ namespace WpfHexaEditor.Core.Checksum
 
 			for (long index = start_addr; index < stop_addr; index += 2)
 			{
-				sum += Convert.ToUInt32((data[index + 1] << 8) + data[index]);
+				sum += (data[index + 1] << 8) + data[index];
 			}
 
 			if ((stop_addr - start_addr) % 2 != 0)
@@ -1834,7 +1834,7 @@ namespace WpfHexaEditor.Core.Checksum
 		public byte[] SubArray(byte[] data, uint index, int length)
 		{
 			byte[] result = new byte[length];
-			Array.Copy(data, (long)index, result, 0L, (long)length);
+			Array.Copy(data, index, result, 0, length);
 			return result;
 		}
 
@@ -2943,7 +2943,7 @@ namespace WpfHexaEditor.Core.Checksum
 			_temp_array[0] = data[_chs_addres_index + 2];
 			_temp_array[1] = data[_chs_addres_index + 3];
 
-			number_of_addr_checksum_block = (Convert.ToUInt32(_temp_array[1] << 8) | Convert.ToUInt32(_temp_array[0]));
+			number_of_addr_checksum_block = Convert.ToUInt32(_temp_array[1] << 8) | _temp_array[0];
 
 			uint _block_index = _chs_addres_index + 4;
 
@@ -3126,7 +3126,7 @@ namespace WpfHexaEditor.Core.Checksum
 
 			int block_position = start_addr;
 			int block_size = 2048;
-			int length = (int)((long)end_addr - start_addr + 1);
+			int length = (int)(end_addr - start_addr + 1);
 			int block_count = length / block_size;
 			byte has_remainder = 0;
 			if (length % block_size != 0)
