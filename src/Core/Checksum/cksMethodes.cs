@@ -1796,8 +1796,6 @@ namespace WpfHexaEditor.Core.Checksum
 
 		public void cs_EZU()
 		{
-			this._editor._provider.GetAllBytes(true);
-
 			for (uint index = 131840; index <= 131847; index++)
 			{
 				this._editor._provider.FillWithByte(index, 1, 0);
@@ -2980,9 +2978,7 @@ namespace WpfHexaEditor.Core.Checksum
 			{
 				for (uint index2 = start_addr[int1]; index2 < end_addr[int1]; index2++)
 				{
-					_temp_array[0] = data[index2];
-
-					cs[1] = _temp_array[0];
+					cs[1] = data[index2];
 
 					for (byte index3 = 0; index3 < 8; index3++)
 					{
@@ -3003,8 +2999,6 @@ namespace WpfHexaEditor.Core.Checksum
 			UInt16 high_byte = _checksum_value[0];
 			UInt16 low_byte = _checksum_value[1];
 
-			UInt16 _temp;
-
 			if ((((high_byte ^ low_byte) & 0x0001)) == 0)
 			{
 
@@ -3012,8 +3006,7 @@ namespace WpfHexaEditor.Core.Checksum
 			}
 			else
 			{
-				_temp = (UInt16)(high_byte >> 1);
-				_checksum_value[0] = (UInt16)(_temp ^ 0xA001);
+				_checksum_value[0] = (UInt16)((high_byte >> 1) ^ 0xA001);
 			}
 
 			UInt16 _blo = (UInt16)(0x8000 & low_byte);
