@@ -2974,9 +2974,9 @@ namespace WpfHexaEditor.Core.Checksum
 
 			cs[0] = (ushort)((_temp_array[1] << 8) | _temp_array[0]);
 
-			for (ushort int1 = 0; int1 < number_of_addr_checksum_block; int1++)
+			for (ushort index1 = 0; index1 < number_of_addr_checksum_block; index1++)
 			{
-				for (uint index2 = start_addr[int1]; index2 < end_addr[int1]; index2++)
+				for (uint index2 = start_addr[index1]; index2 < end_addr[index1]; index2++)
 				{
 					cs[1] = data[index2];
 
@@ -2996,29 +2996,29 @@ namespace WpfHexaEditor.Core.Checksum
 
 		private static bool DC_SIEMENS_CalculateChecksum8(ref UInt16[] _checksum_value, byte _size)
 		{
-			UInt16 high_byte = _checksum_value[0];
-			UInt16 low_byte = _checksum_value[1];
+			UInt16 high_value = _checksum_value[0];
+			UInt16 low_value = _checksum_value[1];
 
-			if ((((high_byte ^ low_byte) & 0x0001)) == 0)
+			if ((((high_value ^ low_value) & 0x0001)) == 0)
 			{
 
-				_checksum_value[0] = (UInt16)(high_byte >> 1);
+				_checksum_value[0] = (UInt16)(high_value >> 1);
 			}
 			else
 			{
-				_checksum_value[0] = (UInt16)((high_byte >> 1) ^ 0xA001);
+				_checksum_value[0] = (UInt16)((high_value >> 1) ^ 0xA001);
 			}
 
-			UInt16 _blo = (UInt16)(0x8000 & low_byte);
-			UInt16 _temp1 = (UInt16)(low_byte >> 1);
+			UInt16 top_bit = (UInt16)(0x8000 & low_value);
+			UInt16 shifted = (UInt16)(low_value >> 1);
 
-			if (_blo == 0)
+			if (top_bit == 0)
 			{
-				_checksum_value[1] = (UInt16)(0x8000 | _temp1);
+				_checksum_value[1] = (UInt16)(0x8000 | shifted);
 			}
 			else
 			{
-				_checksum_value[1] = (UInt16)(_temp1 & 0x7FFF);
+				_checksum_value[1] = (UInt16)(shifted & 0x7FFF);
 			}
 			return true;
 		}
