@@ -2637,7 +2637,7 @@ namespace WpfHexaEditor.Core.Checksum
 					block_end = ecu_info_stop_of_checksum_address[index];
 					break;
 				}
-				if (index == 2)
+				if (index == ecu_info_start_of_checksum_address[0])
 				{
 					return false;
 				}
