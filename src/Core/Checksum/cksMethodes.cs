@@ -1453,7 +1453,7 @@ namespace WpfHexaEditor.Core.Checksum
 			{
 				ushort data_high = (ushort)((data[index] << 8) & 0xFF00);
 				ushort crc_high_part = (ushort)(crc_high & 0xFF00);
-				uint table_index = (uint)(((ushort)(data_high ^ crc_high_part) >> 8) << 2);
+				uint table_index = (uint)(((data_high ^ crc_high_part) >> 8) << 2);
 				ushort low_shifted = (ushort)(crc_low >> 8);
 				ushort low_moved = (ushort)(crc_low << 8);
 				ushort high_moved = (ushort)(crc_high << 8);
