@@ -2182,9 +2182,10 @@ namespace WpfHexaEditor.Core.Checksum
 
 			if (BitConverter.IsLittleEndian)
 			{
+				byte[] crc_bytes = BitConverter.GetBytes(crc);
 				for (int index = 0; index < 4; index++)
 				{
-					_editor._provider.FillWithByte(checksum_Address + index, 1, BitConverter.GetBytes(crc)[index]);
+					_editor._provider.FillWithByte(checksum_Address + index, 1, crc_bytes[index]);
 				}
 			}
 		}
