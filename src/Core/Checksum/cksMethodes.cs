@@ -1666,7 +1666,7 @@ namespace WpfHexaEditor.Core.Checksum
 					uint sum = 0;
 					for (uint index = start_addr; index < start_addr + length; index += 2)
 					{
-						sum += (uint)data[index + 1] << 8 + data[index];
+						sum += ((uint)data[index + 1] << 8) + data[index];
 					}
 
 					NUM1 = (byte)(sum & 0xFF);
