@@ -272,5 +272,19 @@ namespace WpfHexaEditor.Tests
 
 			Assert.Equal(dump, editor.GetAllBytes(true));
 		}
+
+		// The BOSCH7971 entry's stop template (6 bytes) is longer than its start template (5 bytes).
+		[Fact]
+		public void Dtc_off_me17971_matches_a_stop_template_longer_than_the_start_one()
+		{
+			byte[] dump = Random(786432);
+			new byte[] { 1, 10, 30, 0, 0, 0x55, 0x71, 0x01, 0, 0, 0, 0, 0, 10 }.CopyTo(dump, 600000);
+			new byte[] { 1, 1, 1, 1, 1, 1, 56, 3, 55, 3 }.CopyTo(dump, 699994);
+			var (cks, editor) = Open(dump);
+
+			Assert.True(cks.DTC_Off_Me17971(cksMethodes.DTC_ECU_NAME1.DTC_ECU_NAME_BOSCH7971, 0x0171u, 1, editor));
+
+			Assert.Equal(new byte[] { 1, 1, 1, 0, 1, 1 }, editor.GetAllBytes(true)[699994..700000]);
+		}
 	}
 }

@@ -2483,7 +2483,7 @@ namespace WpfHexaEditor.Core.Checksum
 					{
 						_editor._provider.Position = position;
 						int stop_size = ecu_dtc_off_database[entry].size_of_dtc_stop_temp.Value;
-						Array.Copy(_editor._provider.Read(start_size), buffer, start_size);
+						Array.Copy(_editor._provider.Read(stop_size), buffer, stop_size);
 
 						if (memcmp(buffer, ecu_dtc_off_database[entry].dtc_stop_temp, stop_size))
 						{
