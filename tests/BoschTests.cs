@@ -79,7 +79,7 @@ namespace WpfHexaEditor.Tests
 			PutCrcTable(dump, new byte[] { 0x00, 0x00, 0x0A, 0x00, 0x01, 0x00, 0xFA, 0x00, 0x01, 0x00, 0x88, 0x13, 0x00, 0x00, 0x0A, 0x00 });
 			var (cks, editor) = Open(dump);
 
-			cks.save(ecu);
+			Assert.True(cks.save(ecu));
 
 			byte[] output = editor.GetAllBytes(true);
 			Assert.Equal(~Crc32(output, 0xFFFFFFFF, (65536, 131054)), BinaryPrimitives.ReadUInt32BigEndian(output.AsSpan(131066)));

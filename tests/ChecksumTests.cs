@@ -40,7 +40,7 @@ namespace WpfHexaEditor.Tests
 			byte[] dump = Random(262144);
 			var (cks, editor) = Open(dump);
 
-			cks.save(cksMethodes.ecu_type_1.EZU);
+			Assert.True(cks.save(cksMethodes.ecu_type_1.EZU));
 
 			byte[] output = editor.GetAllBytes(true);
 			Assert.Equal(new byte[8], output[131840..131848]);
@@ -59,7 +59,7 @@ namespace WpfHexaEditor.Tests
 			BinaryPrimitives.WriteUInt32BigEndian(dump.AsSpan(131856), 0xFF038FFF);
 			var (cks, editor) = Open(dump);
 
-			cks.save(cksMethodes.ecu_type_1.EasyU);
+			Assert.True(cks.save(cksMethodes.ecu_type_1.EasyU));
 
 			Assert.Equal(Crc32(dump, 0xFFFFFFFF, (0x38000, 0x39000)), BinaryPrimitives.ReadUInt32BigEndian(editor.GetAllBytes(true).AsSpan(131844)));
 		}

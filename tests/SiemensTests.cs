@@ -44,7 +44,7 @@ namespace WpfHexaEditor.Tests
 			PutRange(dump, header + 12, second_base + header + 512, second_base + header + 711);
 			var (cks, editor) = Open(dump);
 
-			cks.save(ecu);
+			Assert.True(cks.save(ecu));
 
 			uint crc = Crc16(dump, Get16(dump, header + 76), (header + 64, header + 264), (header + 512, header + 712));
 			Assert.Equal(crc, Get16(editor.GetAllBytes(true), header));

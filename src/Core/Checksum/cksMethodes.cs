@@ -1249,7 +1249,8 @@ namespace WpfHexaEditor.Core.Checksum
 				checksum2_val = 256;
 			}
 
-			bool result = false;
+			bool result = (ecu == ecu_type_1.EasyU) || (ecu == ecu_type_1.EZU) || (ecu == ecu_type_1.Ssat_NoFlash) || (ecu == ecu_type_1.SSAT) ||
+				(ecu == ecu_type_1.Bosch_m744);
 
 			if (Addr1_present)
 			{
